@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ControlNave : MonoBehaviour
+{
+    public bool tormenta;
+    public Transform NaveEnTormenta;
+}
