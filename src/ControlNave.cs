@@ -3,5 +3,4 @@ using UnityEngine;
 public class ControlNave : MonoBehaviour
 {
     public bool tormenta;
-    public Transform NaveEnTormenta;
 }

@@ -28,8 +28,6 @@ public class tormentas : MonoBehaviour {
 	IEnumerator tiempoFrenarTormenta(){
 		yield return new WaitForSeconds(tiempotormenta);
 		Nave_.GetComponent<ControlNave> ().tormenta = false;
-		Transform t = Nave_.GetComponent<Transform> ().transform;
-		t = Nave_.GetComponent<ControlNave> ().NaveEnTormenta;
 		// The zone stays inactive 15 more seconds after the storm ends.
 		yield return new WaitForSeconds(15f);
 		GetComponent<CircleCollider2D>().enabled=true;
